@@ -36,6 +36,27 @@ public abstract class SceneTest
     }
 
     /// <summary>
+    /// What a click does, once the scene has had its first frame: the handler, then one frame.
+    /// </summary>
+    protected static void Click(Action handler)
+    {
+        if (Engine.frames == 0)
+        {
+            Engine.Frame();
+        }
+        handler();
+        Engine.Frame();
+    }
+
+    /// <summary>
+    /// How many times the action prints the text.
+    /// </summary>
+    protected static int Printed(string text, Action action)
+    {
+        return Output(action).Split(text).Length - 1;
+    }
+
+    /// <summary>
     /// What the action prints.
     /// </summary>
     protected static string Output(Action action)
