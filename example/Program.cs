@@ -83,7 +83,7 @@ public static class Program
                 return true;
             }
         }
-        catch (FormatException)
+        catch (Exception e) when (e is FormatException || e is InvalidCastException)
         {
         }
         return false;
