@@ -37,8 +37,7 @@ public static class Program
     }
 
     /// <summary>
-    /// Calls the public method of the scene's behaviour that has one, once the scene has had its
-    /// first frame, then runs one frame.
+    /// Clicks the public method of the scene's behaviour that has one.
     /// </summary>
     static bool Click(string name)
     {
@@ -47,12 +46,7 @@ public static class Program
         {
             return false;
         }
-        if (Engine.frames == 0)
-        {
-            Engine.Frame();
-        }
-        behaviour.GetType().GetMethod(name).Invoke(behaviour, null);
-        Engine.Frame();
+        Engine.Click(() => behaviour.GetType().GetMethod(name).Invoke(behaviour, null));
         return true;
     }
 

@@ -246,6 +246,20 @@ namespace UnityEngine
         }
 
         /// <summary>
+        /// What a click does, once the loaded scene has had its first frame: the handler, then one
+        /// frame.
+        /// </summary>
+        public static void Click(Action handler)
+        {
+            if (frames == 0)
+            {
+                Frame();
+            }
+            handler();
+            Frame();
+        }
+
+        /// <summary>
         /// Runs frames for that much real time, 60 a second.
         /// </summary>
         public static void Wait(float seconds)

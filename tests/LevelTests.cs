@@ -71,11 +71,11 @@ public class LevelTests : SceneTest
     public void Job19_PauseFreezesAndResumeUndoes()
     {
         LevelManager level = Load<LevelManager>(1);
-        Assert.Equal(1, Printed("AdManager.ShowInterstitialAd:", () => Click(level.Paused)));
+        Assert.Equal(1, Printed("AdManager.ShowInterstitialAd:", () => Engine.Click(level.Paused)));
         Assert.True(level.paused.activeSelf);
         Assert.False(level.player.activeSelf);
         Assert.Equal(0, Time.timeScale);
-        Click(level.Resume);
+        Engine.Click(level.Resume);
         Assert.False(level.paused.activeSelf);
         Assert.True(level.playScreen.activeSelf);
         Assert.True(level.player.activeSelf);
@@ -87,12 +87,12 @@ public class LevelTests : SceneTest
     public void Job20_RestartNextAndMenuLoadTheirScenes()
     {
         LevelManager level = Load<LevelManager>(5);
-        Click(level.Restart);
+        Engine.Click(level.Restart);
         Assert.Equal(5, SceneManager.GetActiveScene().buildIndex);
         Assert.NotSame(level, Engine.Find<LevelManager>());
-        Assert.Equal(1, Printed("AdManager.ShowInterstitialAd_UnityAd:", () => Click(Engine.Find<LevelManager>().Next)));
+        Assert.Equal(1, Printed("AdManager.ShowInterstitialAd_UnityAd:", () => Engine.Click(Engine.Find<LevelManager>().Next)));
         Assert.Equal(6, SceneManager.GetActiveScene().buildIndex);
-        Click(Engine.Find<LevelManager>().Menu);
+        Engine.Click(Engine.Find<LevelManager>().Menu);
         Assert.Equal(0, SceneManager.GetActiveScene().buildIndex);
         Assert.NotNull(Engine.Find<MenuManager>());
     }
@@ -114,13 +114,13 @@ public class LevelTests : SceneTest
         LevelManager level = Load<LevelManager>(1);
         Assert.Equal(1, Printed("AdManager.", () =>
         {
-            Click(level.Paused);
-            Click(level.Resume);
+            Engine.Click(level.Paused);
+            Engine.Click(level.Resume);
             LevelLoadFade.failedBool = true;
             Engine.Frame();
-            Click(level.Next);
+            Engine.Click(level.Next);
         }));
-        Assert.Equal(1, Printed("AdManager.", () => Click(Engine.Find<LevelManager>().Paused)));
+        Assert.Equal(1, Printed("AdManager.", () => Engine.Click(Engine.Find<LevelManager>().Paused)));
     }
 
     [Fact]
@@ -129,9 +129,9 @@ public class LevelTests : SceneTest
         LevelManager level = Load<LevelManager>(1);
         LevelManager.enemyCount = 3;
         Engine.Wait(1);
-        Click(level.Paused);
+        Engine.Click(level.Paused);
         Engine.Wait(3);
-        Click(level.Resume);
+        Engine.Click(level.Resume);
         Assert.False(level.complete.activeSelf);
         Engine.Wait(1.3f);
         Assert.True(level.complete.activeSelf);
@@ -143,7 +143,7 @@ public class LevelTests : SceneTest
         LevelManager level = Load<LevelManager>(9);
         level.Complete();
         Assert.Equal(1, PlayerPrefs.GetInt("L9"));
-        Click(level.Menu);
+        Engine.Click(level.Menu);
         Engine.Frame();
         MenuManager menu = Engine.Find<MenuManager>();
         Assert.False(menu.lockedLevels[8].activeSelf);

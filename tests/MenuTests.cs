@@ -51,7 +51,7 @@ public class MenuTests : SceneTest
     public void Job04_LevelPagesTurnAndHideTheirEndButtons()
     {
         MenuManager menu = Load<MenuManager>(0);
-        Click(menu.Play);
+        Engine.Click(menu.Play);
         Assert.True(menu.levelSelection.activeSelf);
         Assert.False(menu.menu.activeSelf);
         Assert.False(menu.Go.activeSelf);
@@ -59,16 +59,16 @@ public class MenuTests : SceneTest
         Assert.False(menu.backwrdBtn.activeSelf);
         for (int i = 0; i < 4; i++)
         {
-            Click(menu.frwrd);
+            Engine.Click(menu.frwrd);
         }
         Assert.True(menu.levelPannel[4].activeSelf);
         Assert.False(menu.levelPannel[3].activeSelf);
         Assert.False(menu.frwrdBtn.activeSelf);
         Assert.True(menu.backwrdBtn.activeSelf);
-        Click(menu.Backwrd);
+        Engine.Click(menu.Backwrd);
         Assert.True(menu.levelPannel[3].activeSelf);
         Assert.True(menu.frwrdBtn.activeSelf);
-        Click(menu.BackLevel);
+        Engine.Click(menu.BackLevel);
         Assert.True(menu.menu.activeSelf);
         Assert.False(menu.levelSelection.activeSelf);
     }
@@ -77,11 +77,11 @@ public class MenuTests : SceneTest
     public void Job05_PickALevelAndALockedOneKeepsThePick()
     {
         MenuManager menu = Load<MenuManager>(0);
-        Click(menu.Play);
-        Click(menu.L7);
+        Engine.Click(menu.Play);
+        Engine.Click(menu.L7);
         Assert.True(menu.levelPic[6].activeSelf);
         Assert.True(menu.Go.activeSelf);
-        Click(menu.Locked9);
+        Engine.Click(menu.Locked9);
         Assert.True(menu.lockedLevelPics[8].activeSelf);
         Assert.False(menu.levelPic[6].activeSelf);
         Assert.True(menu.Go.activeSelf);
@@ -94,10 +94,10 @@ public class MenuTests : SceneTest
     public void Job06_GoLoadsThePickedLevelAfterTwoSecondsOfGameTime()
     {
         MenuManager menu = Load<MenuManager>(0);
-        Click(menu.Loading);
+        Engine.Click(menu.Loading);
         Assert.True(menu.loading.activeSelf);
         menu.loading.SetActive(false);
-        Click(menu.L3);
+        Engine.Click(menu.L3);
         Assert.Equal(1, Printed("AdManager.ShowInterstitialAd:", menu.GO));
         Assert.True(menu.loading.activeSelf);
         Engine.Wait(1.9f);
@@ -110,7 +110,7 @@ public class MenuTests : SceneTest
     public void Job07_BrowseGunsShowsEachGunAndSelectsOwnedOnes()
     {
         MenuManager menu = Load<MenuManager>(0);
-        Click(menu.WeaponBtn);
+        Engine.Click(menu.WeaponBtn);
         Assert.True(menu.weaponSelection.activeSelf);
         Assert.False(menu.menu.activeSelf);
         Assert.True(menu.weapons[0].activeSelf);
@@ -119,19 +119,19 @@ public class MenuTests : SceneTest
         PlayerPrefs.SetInt("buyFalseMp4", 1);
         for (int i = 0; i < 3; i++)
         {
-            Click(menu.frwrdWeapon);
+            Engine.Click(menu.frwrdWeapon);
         }
         Assert.True(menu.weapons[3].activeSelf);
         Assert.True(menu.weapons3d[3].activeSelf);
         Assert.True(menu.gunSpecs[3].activeSelf);
         Assert.False(menu.weapons[0].activeSelf);
         Assert.Equal(4, MenuManager.weaponCounter);
-        Click(menu.SelectWeapon);
+        Engine.Click(menu.SelectWeapon);
         Assert.True(menu.levelSelection.activeSelf);
         Assert.False(menu.weaponSelection.activeSelf);
         Assert.False(menu.Go.activeSelf);
-        Click(menu.WeaponBtn);
-        Click(menu.BackWeapon);
+        Engine.Click(menu.WeaponBtn);
+        Engine.Click(menu.BackWeapon);
         Assert.True(menu.menu.activeSelf);
         Assert.False(menu.weaponSelection.activeSelf);
         Assert.Equal(1, MenuManager.weaponCounter);
@@ -142,11 +142,11 @@ public class MenuTests : SceneTest
     {
         LevelManager.coins = 5000;
         MenuManager menu = Load<MenuManager>(0);
-        Click(menu.WeaponBtn);
-        Click(menu.frwrdWeapon);
-        Click(menu.frwrdWeapon);
+        Engine.Click(menu.WeaponBtn);
+        Engine.Click(menu.frwrdWeapon);
+        Engine.Click(menu.frwrdWeapon);
         Assert.False(menu.m5UG[0].GetComponent<Button>().interactable);
-        Click(menu.M5Buy);
+        Engine.Click(menu.M5Buy);
         Assert.Equal(5000 - menu.CoinsForM5, PlayerPrefs.GetInt("coins"));
         Assert.Equal(1, PlayerPrefs.GetInt("buyFalseM5"));
         Assert.False(menu.buyBtnM5.activeSelf);
@@ -159,7 +159,7 @@ public class MenuTests : SceneTest
     {
         LevelManager.coins = 5000;
         MenuManager menu = Load<MenuManager>(0);
-        Click(menu.Ak47UG2);
+        Engine.Click(menu.Ak47UG2);
         Assert.Equal(5000 - menu.coinsForAk47UG2, PlayerPrefs.GetInt("coins"));
         Assert.Equal(1, PlayerPrefs.GetInt("Ak47up2"));
         Assert.Equal(80, WeaponBehavior.UGRange);
@@ -173,10 +173,10 @@ public class MenuTests : SceneTest
     public void Job10_SoundBoxAndSliderSetTheVolume()
     {
         MenuManager menu = Load<MenuManager>(0);
-        Click(menu.Sound);
+        Engine.Click(menu.Sound);
         Assert.True(menu.soundBox.activeSelf);
         menu.soundSlider.value = 0.3f;
-        Click(menu.SoundExit);
+        Engine.Click(menu.SoundExit);
         Assert.False(menu.soundBox.activeSelf);
         Assert.All(new[] { menu.buttonClickSound, menu.backgroundSound, menu.buySound, menu.watchVideoRewardSound, menu.inappSound, menu.upGradeSound }, s => Assert.Equal(0.3f, s.volume));
         Assert.Equal(1, MenuManager.slidervalue);
@@ -186,9 +186,9 @@ public class MenuTests : SceneTest
     public void Job11_ExitAsksAndQuits()
     {
         MenuManager menu = Load<MenuManager>(0);
-        Assert.Equal(1, Printed("AdManager.ShowInterstitialAd:", () => Click(menu.Exit)));
+        Assert.Equal(1, Printed("AdManager.ShowInterstitialAd:", () => Engine.Click(menu.Exit)));
         Assert.True(menu.exitBox.activeSelf);
-        Click(menu.ExitNo);
+        Engine.Click(menu.ExitNo);
         Assert.False(menu.exitBox.activeSelf);
         Assert.Equal(1, Printed("Application.Quit", menu.ExitYes));
     }
@@ -220,8 +220,8 @@ public class MenuTests : SceneTest
     public void TooFewCoinsBuyAndUpgradeNothing()
     {
         MenuManager menu = Load<MenuManager>(0);
-        Click(menu.M5Buy);
-        Click(menu.M1911UG2);
+        Engine.Click(menu.M5Buy);
+        Engine.Click(menu.M1911UG2);
         Assert.Equal(0, PlayerPrefs.GetInt("buyFalseM5"));
         Assert.True(menu.buyBtnM5.activeSelf);
         Assert.Equal(1, MenuManager.weaponCounter);
@@ -235,8 +235,8 @@ public class MenuTests : SceneTest
     public void GoWithNoLevelPickedLoadsNothing()
     {
         MenuManager menu = Load<MenuManager>(0);
-        Click(menu.L4);
-        Click(menu.Play);
+        Engine.Click(menu.L4);
+        Engine.Click(menu.Play);
         menu.GO();
         Engine.Wait(3);
         Assert.Equal(0, SceneManager.GetActiveScene().buildIndex);
@@ -261,13 +261,13 @@ public class MenuTests : SceneTest
     {
         PlayerPrefs.SetInt("buyFalseAk47", 1);
         MenuManager menu = Load<MenuManager>(0);
-        Click(menu.WeaponBtn);
-        Click(menu.BackwrdWeapon);
+        Engine.Click(menu.WeaponBtn);
+        Engine.Click(menu.BackwrdWeapon);
         Assert.True(menu.weapons[4].activeSelf);
         Assert.Equal(5, MenuManager.weaponCounter);
-        Click(menu.frwrdWeapon);
+        Engine.Click(menu.frwrdWeapon);
         Assert.True(menu.weapons[0].activeSelf);
-        Click(menu.frwrdWeapon);
+        Engine.Click(menu.frwrdWeapon);
         Assert.True(menu.weapons[1].activeSelf);
         Assert.Equal(1, MenuManager.weaponCounter);
         Assert.True(menu.buyBtnShootgun.activeSelf);

@@ -36,19 +36,6 @@ public abstract class SceneTest
     }
 
     /// <summary>
-    /// What a click does, once the scene has had its first frame: the handler, then one frame.
-    /// </summary>
-    protected static void Click(Action handler)
-    {
-        if (Engine.frames == 0)
-        {
-            Engine.Frame();
-        }
-        handler();
-        Engine.Frame();
-    }
-
-    /// <summary>
     /// How many times the action prints the text.
     /// </summary>
     protected static int Printed(string text, Action action)
