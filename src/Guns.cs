@@ -64,7 +64,7 @@ public class Guns : MonoBehaviour
             {
                 WeaponBehavior.UGRange = 100;
                 WeaponBehavior.UGDamage = 75;
-                WeaponBehavior.UGFireRate = 0.09f;
+                WeaponBehavior.UGFireRate = 0.009f;
                 WeaponBehavior.UGAccuracy = 0.025f;
                 WeaponBehavior.UGMagazine = 12;
                 WeaponBehavior.UGReloadBullets = 12;
@@ -112,7 +112,7 @@ public class Guns : MonoBehaviour
             {
                 WeaponBehavior.UGRange = 100;
                 WeaponBehavior.UGDamage = 45;
-                WeaponBehavior.UGFireRate = 0.109f;
+                WeaponBehavior.UGFireRate = 0.09f;
                 WeaponBehavior.UGAccuracy = 0.01f;
                 WeaponBehavior.UGMagazine = 40;
                 WeaponBehavior.UGReloadBullets = 40;

@@ -90,15 +90,17 @@ public class LevelManager : MonoBehaviour
             cTime -= Time.deltaTime;
         }
 
-        if(cTime <= 0)
+        // Complete freezes time, so it runs once.
+        if(cTime <= 0 && Time.timeScale > 0)
         {
             Complete();
         }
 
         // The flag is set outside this class. Update keeps running while timeScale is 0, so the
-        // check still happens in a paused or ended state.
+        // check still happens in a paused or ended state. Clearing it fails the level once.
         if(LevelLoadFade.failedBool)
         {
+            LevelLoadFade.failedBool = false;
             Failed();
         }
     }

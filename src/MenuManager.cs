@@ -1514,7 +1514,7 @@ public class MenuManager : MonoBehaviour
             upGradeSound.Play();
             WeaponBehavior.UGRange = 100;
             WeaponBehavior.UGDamage = 75;
-            WeaponBehavior.UGFireRate = 0.09f;
+            WeaponBehavior.UGFireRate = 0.009f;
             WeaponBehavior.UGAccuracy = 0.025f;
             WeaponBehavior.UGMagazine = 12;
             WeaponBehavior.UGReloadBullets = 12;
@@ -1689,7 +1689,7 @@ public class MenuManager : MonoBehaviour
             upGradeSound.Play();
             WeaponBehavior.UGRange = 100;
             WeaponBehavior.UGDamage = 45;
-            WeaponBehavior.UGFireRate = 0.109f;
+            WeaponBehavior.UGFireRate = 0.09f;
             WeaponBehavior.UGAccuracy = 0.01f;
             WeaponBehavior.UGMagazine = 40;
             WeaponBehavior.UGReloadBullets = 40;
@@ -1810,7 +1810,7 @@ public class MenuManager : MonoBehaviour
                 m1911UG[2].SetActive(false);
                 WeaponBehavior.UGRange = 100;
                 WeaponBehavior.UGDamage = 75;
-                WeaponBehavior.UGFireRate = 0.09f;
+                WeaponBehavior.UGFireRate = 0.009f;
                 WeaponBehavior.UGAccuracy = 0.025f;
                 WeaponBehavior.UGMagazine = 12;
                 WeaponBehavior.UGReloadBullets = 12;
@@ -1955,7 +1955,7 @@ public class MenuManager : MonoBehaviour
            
                 WeaponBehavior.UGRange = 100;
                 WeaponBehavior.UGDamage = 45;
-                WeaponBehavior.UGFireRate = 0.109f;
+                WeaponBehavior.UGFireRate = 0.09f;
                 WeaponBehavior.UGAccuracy = 0.01f;
                 WeaponBehavior.UGMagazine = 40;
                 WeaponBehavior.UGReloadBullets = 40;

@@ -54,6 +54,10 @@ public class LevelTests : SceneTest
         Assert.True(level.completeSound.isPlaying);
         Assert.Equal(0, Time.timeScale);
         Assert.Equal(1, PlayerPrefs.GetInt("L4"));
+        // Once the sound ends, nothing starts it again.
+        level.completeSound.isPlaying = false;
+        Engine.Frame();
+        Assert.False(level.completeSound.isPlaying);
     }
 
     [Fact]
@@ -65,6 +69,9 @@ public class LevelTests : SceneTest
         Assert.True(level.failed.activeSelf);
         Assert.True(level.failedSound.isPlaying);
         Assert.Equal(0, Time.timeScale);
+        level.failedSound.isPlaying = false;
+        Engine.Frame();
+        Assert.False(level.failedSound.isPlaying);
     }
 
     [Fact]

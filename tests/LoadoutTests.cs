@@ -15,6 +15,11 @@ public class LoadoutTests : SceneTest
         Assert.Equal(35, WeaponBehavior.UGRange);
         Assert.Equal(1.95f, WeaponBehavior.UGFireRate);
         Assert.Equal(5, WeaponBehavior.UGMagazine);
+        // The top M1911 upgrade fires faster than the third, whose interval is 0.010 s.
+        MenuManager.weaponCounter = 1;
+        PlayerPrefs.SetInt("m1911up4", 1);
+        Load<Guns>(1);
+        Assert.True(WeaponBehavior.UGFireRate < 0.010f);
     }
 
     [Fact]

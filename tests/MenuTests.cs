@@ -167,6 +167,11 @@ public class MenuTests : SceneTest
         Assert.Equal(2, menu.ak47Animator.GetInteger("Ak47"));
         Assert.False(menu.ak47UG[0].activeSelf);
         Assert.True(menu.ak47UG[1].activeSelf);
+        // The top M1911 upgrade fires faster than the third, whose interval is 0.010 s.
+        Engine.Click(menu.M1911UG2);
+        Engine.Click(menu.M1911UG3);
+        Engine.Click(menu.M1911UG4);
+        Assert.True(WeaponBehavior.UGFireRate < 0.010f);
     }
 
     [Fact]
@@ -221,6 +226,7 @@ public class MenuTests : SceneTest
     {
         MenuManager menu = Load<MenuManager>(0);
         Engine.Click(menu.M5Buy);
+        // The top M1911 upgrade fires faster than the third, whose interval is 0.010 s.
         Engine.Click(menu.M1911UG2);
         Assert.Equal(0, PlayerPrefs.GetInt("buyFalseM5"));
         Assert.True(menu.buyBtnM5.activeSelf);
