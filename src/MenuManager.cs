@@ -12,11 +12,11 @@ public class MenuManager : MonoBehaviour
     /// Index of the gun shown in the weapon panel, from 1 to 5. frwrdWeapon and BackwrdWeapon wrap
     /// it, and WeaponBtn resets it to 1.
     /// </summary>
-    private int b = 1;
+    private int shownWeapon = 1;
    
     /// <summary>
     /// Static, so the value outlives this scene when a level loads. It is 1 for the M1911 through 5
-    /// for the AK47, matching the values of b.
+    /// for the AK47, matching the values of shownWeapon.
     /// </summary>
     public static int weaponCounter = 1;
     public GameObject menu;
@@ -50,10 +50,10 @@ public class MenuManager : MonoBehaviour
     public Text coinMenu;
     public Text coinWeapon;
     /// <summary>
-    /// Index of the visible level page, from 0 to 4. Update shows levelPannel[a] and hides the
-    /// others.
+    /// Index of the visible level page, from 0 to 4. Update shows levelPannel[levelPage] and hides
+    /// the others.
     /// </summary>
-    private int a;
+    private int levelPage;
     /// <summary>
     /// Level picked with L1..L25, from 1 to 25. Zero means nothing is picked, and loadLevel then
     /// loads no scene.
@@ -157,7 +157,7 @@ public class MenuManager : MonoBehaviour
         exitBox.SetActive(false);
         
         Go.SetActive(false);
-        a = 0;
+        levelPage = 0;
         levelCounter = 0;
         weaponCounter = 1;
         selectBtnWeapon.SetActive(true);
@@ -196,8 +196,8 @@ public class MenuManager : MonoBehaviour
         ak47UG[2].GetComponent<Button>().interactable = false;
     }
     /// <summary>
-    /// This rebuilds the panel state every frame from a, b and PlayerPrefs. Button handlers only
-    /// change those values; they don't toggle most objects themselves.
+    /// This rebuilds the panel state every frame from levelPage, shownWeapon and PlayerPrefs.
+    /// Button handlers only change those values; they don't toggle most objects themselves.
     /// </summary>
     private void Update()
     {
@@ -215,7 +215,7 @@ public class MenuManager : MonoBehaviour
         // The field is refreshed from storage every frame. Buy and upgrade checks compare against
         // it, while deductions read the stored value directly.
         coins = PlayerPrefs.GetInt("coins",LevelManager.coins);
-        if (a == 0)
+        if (levelPage == 0)
         {
             levelPannel[0].SetActive(true);
             levelPannel[1].SetActive(false);
@@ -226,7 +226,7 @@ public class MenuManager : MonoBehaviour
             // forward button again on the way back.
             backwrdBtn.SetActive(false);
         }
-        if (a == 1)
+        if (levelPage == 1)
         {
             levelPannel[0].SetActive(false);
             levelPannel[1].SetActive(true);
@@ -235,7 +235,7 @@ public class MenuManager : MonoBehaviour
             levelPannel[4].SetActive(false);
             backwrdBtn.SetActive(true);
         }
-        if (a == 2)
+        if (levelPage == 2)
         {
             levelPannel[0].SetActive(false);
             levelPannel[1].SetActive(false);
@@ -243,7 +243,7 @@ public class MenuManager : MonoBehaviour
             levelPannel[3].SetActive(false);
             levelPannel[4].SetActive(false);
         }
-        if (a == 3)
+        if (levelPage == 3)
         {
             levelPannel[0].SetActive(false);
             levelPannel[1].SetActive(false);
@@ -252,7 +252,7 @@ public class MenuManager : MonoBehaviour
             levelPannel[4].SetActive(false);
             frwrdBtn.SetActive(true);
         }
-        if (a == 4)
+        if (levelPage == 4)
         {
             levelPannel[0].SetActive(false);
             levelPannel[1].SetActive(false);
@@ -262,7 +262,7 @@ public class MenuManager : MonoBehaviour
             frwrdBtn.SetActive(false);
         }
         
-        if(b == 1)
+        if(shownWeapon == 1)
         {
             weapons[0].SetActive(true);
             weapons[1].SetActive(false);
@@ -297,7 +297,7 @@ public class MenuManager : MonoBehaviour
                 m1911Animator.SetInteger("m1911", 4);
             }
         }
-        if (b == 2)
+        if (shownWeapon == 2)
         {
             weapons[0].SetActive(false);
             weapons[1].SetActive(true);
@@ -338,7 +338,7 @@ public class MenuManager : MonoBehaviour
                 shootgunUG[2].GetComponent<Button>().interactable = true;
             }
         }
-        if (b == 3)
+        if (shownWeapon == 3)
         {
             weapons[0].SetActive(false);
             weapons[1].SetActive(false);
@@ -377,7 +377,7 @@ public class MenuManager : MonoBehaviour
                 m5UG[2].GetComponent<Button>().interactable = true;
             }
         }
-        if (b == 4)
+        if (shownWeapon == 4)
         {
             weapons[0].SetActive(false);
             weapons[1].SetActive(false);
@@ -416,7 +416,7 @@ public class MenuManager : MonoBehaviour
                 mp4UG[2].GetComponent<Button>().interactable = true;
             }
         }
-        if (b == 5)
+        if (shownWeapon == 5)
         {
             weapons[0].SetActive(false);
             weapons[1].SetActive(false);
@@ -545,26 +545,27 @@ public class MenuManager : MonoBehaviour
     }
    
     /// <summary>
-    /// This handler and Backwrd change only a. Update shows the matching page on the next frame.
+    /// This handler and Backwrd change only levelPage. Update shows the matching page on the next
+    /// frame.
     /// </summary>
     public void frwrd()
     {
         buttonClickSound.Play();
-        a++;
-        if (a == 4)
+        levelPage++;
+        if (levelPage == 4)
         {
             frwrdBtn.SetActive(false);
 
         }
     }
     /// <summary>
-    /// Update has branches only for a from 0 to 4.
+    /// Update has branches only for levelPage from 0 to 4.
     /// </summary>
     public void Backwrd()
     {
         buttonClickSound.Play();
-        a--;
-        if(a==-1)
+        levelPage--;
+        if(levelPage==-1)
         {
             backwrdBtn.SetActive(false);
 
@@ -575,7 +576,7 @@ public class MenuManager : MonoBehaviour
         buttonClickSound.Play();
         menu.SetActive(false);
         weaponSelection.SetActive(true);
-        b = 1;
+        shownWeapon = 1;
     }
     public void BackWeapon()
     {
@@ -603,10 +604,10 @@ public class MenuManager : MonoBehaviour
     public void frwrdWeapon()
     {
         buttonClickSound.Play();
-        b++;
-        if(b == 6)
+        shownWeapon++;
+        if(shownWeapon == 6)
         {
-            b = 1;
+            shownWeapon = 1;
         }
     }
     /// <summary>
@@ -615,10 +616,10 @@ public class MenuManager : MonoBehaviour
     public void BackwrdWeapon()
     {
         buttonClickSound.Play();
-        b--;
-        if (b == 0)
+        shownWeapon--;
+        if (shownWeapon == 0)
         {
-            b = 5;
+            shownWeapon = 5;
         }
     }
     public void Loading()
