@@ -85,7 +85,7 @@ public class MenuManager : MonoBehaviour
     public GameObject buyBtnMp4;
     public GameObject buyBtnAk47;
 
-    private bool weaponBool;
+    private bool weaponBought;
     public int CoinsForShootGun;
     public int CoinsForM5;
     public int CoinsForMp4;
@@ -2028,7 +2028,7 @@ public class MenuManager : MonoBehaviour
             buyBtnShootgun.SetActive(false);
             // Selects the bought gun right away, so no separate viewing pass is needed.
             weaponCounter = 2;
-            weaponBool = true;
+            weaponBought = true;
         }
     }
     public void M5Buy()
@@ -2040,7 +2040,7 @@ public class MenuManager : MonoBehaviour
             PlayerPrefs.SetInt("buyFalseM5", 1);
             buyBtnM5.SetActive(false);
             weaponCounter = 3;
-            weaponBool = true;
+            weaponBought = true;
         }
     }
     public void Mp4Buy()
@@ -2052,7 +2052,7 @@ public class MenuManager : MonoBehaviour
             PlayerPrefs.SetInt("buyFalseMp4", 1);
             buyBtnMp4.SetActive(false);
             weaponCounter = 4;
-            weaponBool = true;
+            weaponBought = true;
         }
     }
     public void Ak47Buy()
@@ -2064,7 +2064,7 @@ public class MenuManager : MonoBehaviour
             PlayerPrefs.SetInt("buyFalseAk47", 1);
             buyBtnAk47.SetActive(false);
             weaponCounter = 5;
-            weaponBool = true;
+            weaponBought = true;
         }
     }
     /// <summary>
